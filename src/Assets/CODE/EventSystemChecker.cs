@@ -1,0 +1,14 @@
+using UnityEngine;
+using UnityEngine.EventSystems;
+public class EventSystemChecker : MonoBehaviour {
+
+	void Awake () {
+		if (!FindObjectOfType<EventSystem>()) {
+			GameObject eventSystem = new GameObject("EventSystem");
+			eventSystem.AddComponent<EventSystem>();
+			eventSystem.AddComponent<StandaloneInputModule>().forceModuleActive = true;
+			eventSystem.AddComponent<TouchInputModule>();
+		}
+	}
+
+}
