@@ -122,6 +122,8 @@ public class Host
         Scene = name;
         said.AppendLine("scene " + name + (Scenes[name].Length == 0 ? ": none of the game's scripts are in it, it opens empty" : ""));
         scene = Make(Scenes[name]);
+        // As in Unity, a scene's first frame runs before anything of it is seen.
+        Frame();
     }
 
     List<MonoBehaviour> Make(Type[] types)
