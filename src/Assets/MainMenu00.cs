@@ -514,7 +514,7 @@ public class MainMenu00 : MonoBehaviour {
 
 	void MusicPrevMusic () {
 		if (GlobalX.MusicPlayNumber < 0) {
-			GlobalX.MusicPlayNumber = 12;
+			GlobalX.MusicPlayNumber = 13;
 		} else if (GlobalX.MusicPlayNumber.Equals (0)) {
 			if (GlobalX.MusicUnlocked01.Equals (true)) {
 				prevMusic = false;
