@@ -71,13 +71,14 @@ public class MenuTests : Play
     [Fact]
     public void OptionsSetTheLevelsAndSaveThemForTheNextStart()
     {
+        string[] levels = { "OpMnuPlus03", "OpMnuMinus03", "OpMnuTimes04", "OpMnuDivide02", "OpMnuAI03", "OPMnuQuest03" };
         string shown = Run("click OptionsButton", "show");
         Assert.Contains("canvas MainMenu00.CanOptions01", shown);
         Assert.Contains("button MainMenu00.OpMnuPlus01: not interactable", shown);
         shown = Run("click OptionsB02", "click Minus0x50", "click OptionsB03", "click TimesB04", "click OptionsB05", "click DivideB02",
             "click OptionsB01", "click Plus0x20", "click AiB03", "click QuestionsB03", "slide SoundFX 0.4", "slide SoundMusic 0.6", "show");
         Assert.Contains("canvas MainMenu00.CanOptions01", shown);
-        foreach (string button in new[] { "OpMnuPlus03", "OpMnuMinus03", "OpMnuTimes04", "OpMnuDivide02", "OpMnuAI03", "OPMnuQuest03" })
+        foreach (string button in levels)
         {
             Assert.Contains("button MainMenu00." + button + ": not interactable", shown);
         }
@@ -97,7 +98,7 @@ public class MenuTests : Play
         host = new Host(prefs);
         Run("load Splash2", "wait 13", "click WaterWoodsButton");
         shown = Run("click OptionsButton", "show");
-        foreach (string button in new[] { "OpMnuPlus03", "OpMnuMinus03", "OpMnuTimes04", "OpMnuDivide02", "OpMnuAI03", "OPMnuQuest03" })
+        foreach (string button in levels)
         {
             Assert.Contains("button MainMenu00." + button + ": not interactable", shown);
         }
