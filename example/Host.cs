@@ -153,8 +153,9 @@ public class Host
                     Array placeholders = Array.CreateInstance(element, 50);
                     for (int i = 0; i < 50; i++)
                     {
-                        UnityEngine.Object placeholder = element == typeof(Transform) ? new GameObject("").transform : (UnityEngine.Object)Activator.CreateInstance(element);
-                        placeholder.name = field.Name + "[" + i + "]";
+                        string name = field.Name + "[" + i + "]";
+                        UnityEngine.Object placeholder = element == typeof(Transform) ? new GameObject(name).transform : (UnityEngine.Object)Activator.CreateInstance(element);
+                        placeholder.name = name;
                         placeholders.SetValue(placeholder, i);
                     }
                     field.SetValue(script, placeholders);
@@ -209,18 +210,13 @@ public class Host
     void Click(string name, string number)
     {
         int argument;
+        object[] arguments = number == null ? new object[0] : int.TryParse(number, out argument) ? new object[] { argument } : null;
         foreach (MonoBehaviour script in scene)
         {
             MethodInfo method = script.GetType().GetMethod(name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
-            if (method != null && method.GetParameters().Length == 0 && number == null)
+            if (method != null && arguments != null && method.GetParameters().Length == arguments.Length)
             {
-                method.Invoke(script, null);
-                Frame();
-                return;
-            }
-            if (method != null && method.GetParameters().Length == 1 && int.TryParse(number, out argument))
-            {
-                method.Invoke(script, new object[] { argument });
+                method.Invoke(script, arguments);
                 Frame();
                 return;
             }
