@@ -131,7 +131,7 @@ public class RaceTests : Play
     }
 
     [Fact]
-    public void AWrongAnswerPushesTheRivalsByTheAILevel()
+    public void AWrongAnswerPushesTheRivalsAndTheyAdvanceByTheAILevel()
     {
         StartRace("WaterWoodsButton", "click OptionsButton", "click AiB04");
         Answer(1, false);
@@ -140,6 +140,9 @@ public class RaceTests : Play
         Assert.Contains("slider GameStage2.S01Slider: 10", shown);
         Assert.Contains("slider GameStage2.S02Slider: 10", shown);
         Assert.Contains("slider GameStage2.S03Slider: 15", shown);
+        shown = Run("wait 1.4", "show");
+        Assert.Contains("slider GameStage2.S01Slider: 12", shown);
+        Assert.Contains("slider GameStage2.S02Slider: 10", shown);
     }
 
     [Fact]
