@@ -91,6 +91,8 @@ public class RaceTests : Play
         Assert.Equal("5", Saved("MySilverStars"));
         Run("click ExitToMenuEnd");
         Assert.Equal("MainMenus", host.Scene);
+        Assert.Equal(1, GlobalX.MyGoldStars);
+        Assert.Equal(5, GlobalX.MySilverStars);
     }
 
     [Theory]

@@ -1745,9 +1745,6 @@ public class GameStage2 : MonoBehaviour
         GlobalX.Item012 = 0;
         GlobalX.Item013 = 0;
 
-        GlobalX.MyGoldStars = GlobalX.MyGoldStars + TmpGold;
-        GlobalX.MySilverStars = GlobalX.MySilverStars + TmpSilver;
-        GlobalX.MyBronzeStars = GlobalX.MyBronzeStars + TmpBronze;
 
         if (GlobalX.AreaNumber == 1)
         {
