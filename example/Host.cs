@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using System.Reflection;
 using System.Text;
 using UnityEngine;
@@ -27,7 +28,7 @@ public class Host
         { "StoreWindows", new Type[0] },
         { "WaterWoods", Race }, { "SunnySands", Race }, { "ByteCity", Race }, { "RainbowHills", Race }, { "MtScooter", Race },
     };
-    // The object made at the start and kept in every scene.
+    // The global object, which every scene holds and makes anew, first in its list.
     static Type[] Global = { typeof(GlobalX), typeof(GlobalSaveLoad), typeof(PuppyInfo), typeof(MusicSoundController), typeof(EventSystemChecker) };
     // What a script looks up on its own object.
     static Dictionary<Type, Type> OwnComponent = new Dictionary<Type, Type>
@@ -44,9 +45,7 @@ public class Host
 
     public string Scene;
     public bool Ended;
-    List<MonoBehaviour> global;
     List<MonoBehaviour> scene = new List<MonoBehaviour>();
-    int kept;
     StringBuilder said = new StringBuilder();
 
     public Host(string prefs)
@@ -61,9 +60,6 @@ public class Host
         Application.quitRequested = false;
         SceneManager.requested = null;
         Input.keyDown = KeyCode.None;
-        GameObject.live.Clear();
-        global = Make(Global);
-        kept = GameObject.live.Count;
     }
 
     public string Run(string line)
@@ -118,15 +114,15 @@ public class Host
             said.AppendLine("unknown scene: " + name);
             return;
         }
-        GameObject.live.RemoveRange(kept, GameObject.live.Count - kept);
+        GameObject.live.Clear();
         Scene = name;
         said.AppendLine("scene " + name + (Scenes[name].Length == 0 ? ": none of the game's scripts are in it, it opens empty" : ""));
-        scene = Make(Scenes[name]);
+        scene = Make(Global.Concat(Scenes[name]));
         // As in Unity, a scene's first frame runs before anything of it is seen.
         Frame();
     }
 
-    List<MonoBehaviour> Make(Type[] types)
+    List<MonoBehaviour> Make(IEnumerable<Type> types)
     {
         List<MonoBehaviour> scripts = new List<MonoBehaviour>();
         foreach (Type type in types)
@@ -186,10 +182,6 @@ public class Host
     void Frame()
     {
         Time.deltaTime = 0.02f;
-        foreach (MonoBehaviour script in global)
-        {
-            Call(script, "Update");
-        }
         foreach (MonoBehaviour script in scene)
         {
             Call(script, "Update");

@@ -104,6 +104,7 @@ public class MenuTests : Play
         }
         Assert.Contains("slider MainMenu00.SoundFX: 0.4", shown);
         Assert.Contains("slider MainMenu00.SoundMusic: 0.6", shown);
+        Assert.Contains("music Music[2], volume 0.6, playing", shown);
         Assert.Contains("text MusicList.TxtNameTag: Bunnies Are Sleeping", shown);
         Assert.Contains("image PuppyCardShower.CardImg: CardFace[0]", shown);
         Assert.Equal(3, GlobalX.MyGoldStars);
