@@ -29,7 +29,7 @@ namespace UnityEngine
 
     public class GameObject : Object
     {
-        // The objects of the open scene and those kept between scenes; the host drops a closed scene's.
+        // The objects of the open scene; the host drops them when it opens another.
         public static List<GameObject> live = new List<GameObject>();
 
         List<Component> components = new List<Component>();
