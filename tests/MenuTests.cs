@@ -48,6 +48,23 @@ public class MenuTests : Play
     }
 
     [Fact]
+    public void RacerChoiceStepsFromTheSavedPuppyAndShowsOnlyItsOwnHome()
+    {
+        Run("click OptionsButton");
+        GlobalX.SRPuppyselectedWW = 2;
+        GlobalX.PuppyUnlocked03 = true;
+        GlobalX.PuppyUnlocked06 = true;
+        Run("click OptionsB04");
+        host = new Host(prefs);
+        string shown = Run("load Splash2", "wait 13", "click WaterWoodsButton", "click StartButton", "click MathNext", "wait 0.1", "show");
+        Assert.Contains("text MainMenu00.PuppyName: Digger", shown);
+        Assert.Equal("Water Woods", GlobalX.PuppyHome);
+        Assert.Contains("text MainMenu00.PuppyName: Rivet", Run("click NextPuppy", "wait 1", "show"));
+        Assert.Equal("", GlobalX.PuppyHome);
+        Assert.Contains("text MainMenu00.PuppyName: Digger", Run("click PrevPuppy", "wait 1", "show"));
+    }
+
+    [Fact]
     public void MusicChoicePlaysTheTrackAndTheSliderSetsTheVolume()
     {
         GlobalX.MusicUnlocked03 = true;

@@ -94,6 +94,7 @@ public class MainMenu00 : MonoBehaviour {
 		nextMusic = false;
 		GlobalX.IsInStore = false;
 		GlobalX.PuppyInfoNumber = GlobalX.SRPuppyselectedWW;
+		ThisSelectedPuppy = GlobalX.SRPuppyselectedWW;
 		GlobalX.MusicNumber = GlobalX.MusicPlayNumber;
 		GlobalX.GetMusicInfo = true;
 		Loading.enabled = false;

@@ -120,6 +120,7 @@ public class PuppyInfo : MonoBehaviour {
     }
 
     void ThePuppyInfo() {
+        GlobalX.PuppyHome = "";
         if (GlobalX.PuppyInfoNumber.Equals(0)) {
             GlobalX.PuppyName = "DioJi";
             GlobalX.ShowLockedPuppyCoin = 0;
