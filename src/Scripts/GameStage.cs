@@ -331,8 +331,8 @@ public class GameStage : MonoBehaviour {
 				PlusMinusOperator.text = "x";
 			} else if (ThisProblemPMXD == 4) {
 				if (RanDivX01 > RanDivX02) {
-					NumHold01 = RanDivX03;
-					NumHold02 = RanDivX01;
+					NumHold01 = RanDivX01;
+					NumHold02 = RanDivX03;
 					NumHold03 = RanDivX02;
 				} else {
 					NumHold01 = RanDivX01;
@@ -347,6 +347,8 @@ public class GameStage : MonoBehaviour {
 				NumberAns = NumHold01;
 			} else if (GlobalX.PresentMathStyle == 2) {
 				NumberAns = NumHold02;
+			} else if (GlobalX.PresentMathStyle == 3) {
+				NumberAns = NumHold03;
 			}
 			TimerStartWords += Time.deltaTime;
 			if (TimerStartWords > 0.1f) {
@@ -903,9 +905,6 @@ public class GameStage : MonoBehaviour {
 		GlobalX.Item011 = 0;
 		GlobalX.Item012 = 0;
 		GlobalX.Item013 = 0;
-		GlobalX.MyGoldStars += TmpGold;
-		GlobalX.MySilverStars += TmpSilver;
-		GlobalX.MyBronzeStars += TmpBronze;
 
 		if (GlobalX.AreaNumber == 1) {
 			SceneManager.LoadScene ("MainMenus");
