@@ -22,7 +22,7 @@ public class SlotTexture03 : MonoBehaviour {
                 WaterWoodsSkins();
             }
             else if (GlobalX.PlayArea.Equals(1)) {
-                SunnySandsSikns();
+                SunnySandsSkins();
             }
             else if (GlobalX.PlayArea.Equals(2)) {
                 ByteCitySkins();
@@ -51,7 +51,7 @@ public class SlotTexture03 : MonoBehaviour {
         }
     }
 
-    void SunnySandsSikns() {
+    void SunnySandsSkins() {
         if (GlobalX.SRPuppyselectedWW.Equals(1)) {
             rend.material.mainTexture = DaSkins[1];
             GlobalX.Slot3Name = "Goldie";

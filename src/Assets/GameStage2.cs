@@ -96,7 +96,7 @@ public class GameStage2 : MonoBehaviour
     public Text EtBronze;
     public Text EtPerfect;
 
-    string TxtAiDiffulty;
+    string TxtAiDifficulty;
     string TxtMathDiff;
     string TxtElapsedTime;
     string TxtCorrect;
@@ -1520,7 +1520,7 @@ public class GameStage2 : MonoBehaviour
             }
             else if (GlobalX.GameStage == 14)
             {
-                TxtAiDiffulty = "" + GlobalX.AILevel + "";
+                TxtAiDifficulty = "" + GlobalX.AILevel + "";
                 TxtMathDiff = "" + GlobalX.XDifficulty + "";
 
                 if (TotalTimeElapsedS < 10)
@@ -1556,7 +1556,7 @@ public class GameStage2 : MonoBehaviour
                     EtPlace.text = "4th";
                 }
 
-                EtDiff.text = TxtMathDiff + "." + TxtAiDiffulty;
+                EtDiff.text = TxtMathDiff + "." + TxtAiDifficulty;
                 CanvasPauseMe.enabled = false;
                 CanvasTimer.enabled = false;
                 CanvasPlaying.enabled = false;

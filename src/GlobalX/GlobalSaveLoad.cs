@@ -1051,6 +1051,6 @@ public class GlobalSaveLoad : MonoBehaviour
 			PlayerPrefs.SetInt ("IsFirstRun", 1);
 		}
 		GlobalX.IsLoading = false;
-		GlobalX.InitalLoadEnded = true;
+		GlobalX.InitialLoadEnded = true;
     }//End of Load
 }

@@ -69,7 +69,7 @@ public class GameStage : MonoBehaviour {
 	public Text EtSilver;
 	public Text EtBronze;
 	public Text EtPerfect;
-	string TxtAiDiffulty;
+	string TxtAiDifficulty;
 	string TxtMathDiff;
 	string TxtElapsedTime;
 	string TxtCorrect;
@@ -789,7 +789,7 @@ public class GameStage : MonoBehaviour {
 					GlobalX.GameStage = 14;
 				}
 			} else if (GlobalX.GameStage == 14) {
-				TxtAiDiffulty = GlobalX.AILevel.ToString ();
+				TxtAiDifficulty = GlobalX.AILevel.ToString ();
 				TxtMathDiff = GlobalX.XDifficulty.ToString ();
 				if (TotalTimeElapsedS < 10) {
 					TxtElapsedTime = TimeEm + ".0" + TimeE + "." + TimeEs;
@@ -810,7 +810,7 @@ public class GameStage : MonoBehaviour {
 				} else if (GlobalX.SRFinishPlace == 3) {
 					EtPlace.text = "4th";
 				}
-				EtDiff.text = TxtMathDiff + "." + TxtAiDiffulty;
+				EtDiff.text = TxtMathDiff + "." + TxtAiDifficulty;
 				CanvasPauseMe.enabled = false;
 				CanvasTimer.enabled = false;
 				CanvasPlaying.enabled = false;

@@ -14,10 +14,10 @@ public class PuppyCardShower : MonoBehaviour {
     
     // Update is called once per frame
     void Update () {
-       ShowPropperPuppy();
+       ShowProperPuppy();
     }
 
-    void ShowPropperPuppy() {
+    void ShowProperPuppy() {
         if (GlobalX.SRPuppyselectedWW.Equals(0)) {
             CardImg.GetComponent<Image>().sprite = CardFace[2];
         }

@@ -22,7 +22,7 @@ public class SlotTexture02 : MonoBehaviour {
                 WaterWoodsSkins();
             }
             else if (GlobalX.PlayArea.Equals(1)) {
-                SunnySandsSikns();
+                SunnySandsSkins();
             }
             else if (GlobalX.PlayArea.Equals(2)) {
                 ByteCitySkins();
@@ -51,7 +51,7 @@ public class SlotTexture02 : MonoBehaviour {
         }
     }
 
-    void SunnySandsSikns() {
+    void SunnySandsSkins() {
         if (GlobalX.SRPuppyselectedWW.Equals(0)) {
             rend.material.mainTexture = DaSkins[1];
             GlobalX.Slot2Name = "Dot";

@@ -15,11 +15,11 @@ public class AreaCardShower : MonoBehaviour {
 	}
     void Update()
     {
-		ShowPropperPuppy();
+		ShowProperArea();
 
 	}
 
-	void ShowPropperPuppy()
+	void ShowProperArea()
 	{
 		if(GlobalX.PlayArea==0)
 		{NameMe = "Water Woods";}

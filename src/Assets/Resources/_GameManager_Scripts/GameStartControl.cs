@@ -37,7 +37,7 @@ public class GameStartControl : MonoBehaviour
 
         GlobalX.IsLoading = true;
 
-        GlobalX.InitalLoadEnded = false;
+        GlobalX.InitialLoadEnded = false;
 
         InfoText.text = Info;
 
@@ -58,7 +58,7 @@ public class GameStartControl : MonoBehaviour
             Canvas01.enabled = false;
             Canvas02.enabled = true;
 
-            if (TimerX > 12 && GlobalX.InitalLoadEnded.Equals(true))
+            if (TimerX > 12 && GlobalX.InitialLoadEnded.Equals(true))
             {
                 GlobalX.PuppyUnlocked01 = true;
 

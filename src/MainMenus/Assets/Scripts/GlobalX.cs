@@ -107,7 +107,7 @@ public class GlobalX : MonoBehaviour
 	public static long XDifficulty;
 	public static bool IsInStore;
 	public static long ReturnToArea;
-	public static bool InitalLoadEnded;
+	public static bool InitialLoadEnded;
 	
 	//Sound FX
 	public static bool FXVolumeChanged;
