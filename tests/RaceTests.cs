@@ -68,6 +68,7 @@ public class RaceTests : Play
     [Fact]
     public void WaterWoodsRaceAnsweredRightEndsFirstAndSavesTheStars()
     {
+        GlobalX.MySilverStars = 5;
         StartRace("WaterWoodsButton");
         string shown = Run("show");
         Assert.Contains("text GameStage2.Slot02PuppyName: Digger", shown);
@@ -87,12 +88,12 @@ public class RaceTests : Play
         Assert.Contains("text GameStage2.EtGold: 1", shown);
         Assert.Contains("text GameStage2.EtSilver: 5", shown);
         Assert.Matches(@"text GameStage2\.EtTimeE: 0\.\d\d\.\d", shown);
-        Assert.Equal("1", Saved("MyGoldStars"));
-        Assert.Equal("5", Saved("MySilverStars"));
+        Assert.Equal("2", Saved("MyGoldStars"));
+        Assert.Equal("0", Saved("MySilverStars"));
         Run("click ExitToMenuEnd");
         Assert.Equal("MainMenus", host.Scene);
-        Assert.Equal(1, GlobalX.MyGoldStars);
-        Assert.Equal(5, GlobalX.MySilverStars);
+        Assert.Equal(2, GlobalX.MyGoldStars);
+        Assert.Equal(0, GlobalX.MySilverStars);
     }
 
     [Theory]

@@ -1627,12 +1627,12 @@ public class GameStage2 : MonoBehaviour
             GlobalX.MySilverStars = GlobalX.MySilverStars + 1;
 
             GlobalX.MyBronzeStars = GlobalX.MyBronzeStars - 10;
+        }
 
-            while (GlobalX.MySilverStars >= 10)
-            {
-                GlobalX.MyGoldStars = GlobalX.MyGoldStars + 1;
-                GlobalX.MySilverStars = GlobalX.MySilverStars - 10;
-            }
+        while (GlobalX.MySilverStars >= 10)
+        {
+            GlobalX.MyGoldStars = GlobalX.MyGoldStars + 1;
+            GlobalX.MySilverStars = GlobalX.MySilverStars - 10;
         }
 
     }

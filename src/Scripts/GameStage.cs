@@ -853,10 +853,10 @@ public class GameStage : MonoBehaviour {
 		while (GlobalX.MyBronzeStars >= 10) {
 			GlobalX.MySilverStars++;
 			GlobalX.MyBronzeStars -= 10;
-			while(GlobalX.MySilverStars >= 10) {
-				GlobalX.MyGoldStars++;
-				GlobalX.MySilverStars -= 10;
-			}
+		}
+		while(GlobalX.MySilverStars >= 10) {
+			GlobalX.MyGoldStars++;
+			GlobalX.MySilverStars -= 10;
 		}
 	}
 	void SetStars() {
