@@ -195,4 +195,23 @@ public class RaceTests : Play
         Run("click ExitToMenu");
         Assert.Equal("MainMenus02", host.Scene);
     }
+
+    static int Tenths(Dictionary<string, string> texts)
+    {
+        return int.Parse(texts["ShowTimeEm"]) * 600 + int.Parse(texts["ShowTimeEs"]) * 10 + int.Parse(texts["ShowTimeE"]);
+    }
+
+    [Fact]
+    public void TheTimerKeepsTimeAndStopsWhenTheRaceEnds()
+    {
+        StartRace("SunnySandsButton");
+        int start = Tenths(Texts(Run("show")));
+        Assert.InRange(Tenths(Texts(Run("wait 10", "show"))) - start, 99, 101);
+        Answer(25, true);
+        Dictionary<string, string> end = Texts(Run("show"));
+        string shown = Run("key Escape", "key Escape", "wait 6", "show");
+        Assert.Contains("canvas GameStage2.CanvasEndGame", shown);
+        Assert.DoesNotContain("CanvasTimer", shown);
+        Assert.Contains("text GameStage2.EtTimeE: " + end["ShowTimeEm"] + "." + end["ShowTimeEs"] + "." + end["ShowTimeE"], shown);
+    }
 }

@@ -1112,7 +1112,7 @@ public class GameStage2 : MonoBehaviour
                     {
                         ExitToMenuEnd();
                     }
-                    else
+                    else if (GlobalX.GameStage < 12)
                     {
                         IsTiming = true;
                         CanvasPlaying.enabled = true;
@@ -1183,7 +1183,7 @@ public class GameStage2 : MonoBehaviour
                 }
 
                 ShowTimeEm.text = TimeEm;
-                MyTimerE = 0f;
+                MyTimerE = MyTimerE - 0.1f;
             }
         }
 
@@ -3126,7 +3126,7 @@ public class GameStage2 : MonoBehaviour
         CanvasPaused.enabled = false;
         CanvasPauseMe.enabled = true;
 
-        if (GlobalX.GameStage > 4)
+        if (GlobalX.GameStage > 4 && GlobalX.GameStage < 12)
         {
             IsTiming = true;
             CanvasPlaying.enabled = true;

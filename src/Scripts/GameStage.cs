@@ -585,7 +585,7 @@ public class GameStage : MonoBehaviour {
 					ShowTimeEs.text = TimeE;
 				}
 				ShowTimeEm.text = TimeEm;
-				MyTimerE = 0f;
+				MyTimerE -= 0.1f;
 			}
 		}
 		if (GlobalX.IsPaused == false) { 
