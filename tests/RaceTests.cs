@@ -123,6 +123,36 @@ public class RaceTests : Play
         Assert.Equal(25, GlobalX.GameCorrect);
     }
 
+    [Fact]
+    public void MtScooterTimesHasOneRightAnswerAndFourDifferentEquations()
+    {
+        StartRace("MtScooterButton", "click SelectMath01", "click SelectMath03", "click OptionsButton", "click QuestionsB03", "click OptionsB04");
+        for (int race = 0; race < 20; race++)
+        {
+            for (int question = 0; question < 50; question++)
+            {
+                string shown = Run("show");
+                Dictionary<string, string> texts = Texts(shown);
+                if (shown.Contains("canvas GameStage2.CanvasPlayingAns2"))
+                {
+                    HashSet<string> equations = new HashSet<string>();
+                    for (int button = 1; button <= 4; button++)
+                    {
+                        equations.Add(texts["A0" + button + "Number01"] + "x" + texts["A0" + button + "Number02"]);
+                    }
+                    Assert.Equal(4, equations.Count);
+                }
+                else
+                {
+                    Assert.DoesNotContain("?0", texts["QuestionTxt01"] + texts["QuestionTxt02"]);
+                    Assert.DoesNotContain("0?", texts["QuestionTxt01"] + texts["QuestionTxt02"]);
+                }
+                Run("click Button01Pressed", "wait 0.5");
+            }
+            Run("wait 6", "load MtScooter", "wait 7.5");
+        }
+    }
+
     [Theory]
     [InlineData("SelectMath02", "-")]
     [InlineData("SelectMath03", "x")]

@@ -305,7 +305,7 @@ public class GameStage2 : MonoBehaviour
 
     void UpdateGetQuestion()
     {
-        if (GlobalX.PresentMathStyle == 4)
+        if (GlobalX.PresentMathStyle == 4 && ProblemStage == 0)
         {
             RandomMeType = UnityEngine.Random.Range(0, 5);
             RandomMeType = RandomMeType - 1;
@@ -2512,7 +2512,12 @@ public class GameStage2 : MonoBehaviour
 
         if (MePresentMathStyle == 3)
         {
-            GetWrongtype3();
+            do
+            {
+                GetWrongtype3();
+            } while ((InCorrect01a == InCorrect02a && InCorrect01b == InCorrect02b) || (InCorrect01a == InCorrect03a && InCorrect01b == InCorrect03b)
+                || (InCorrect01a == InCorrect04a && InCorrect01b == InCorrect04b) || (InCorrect02a == InCorrect03a && InCorrect02b == InCorrect03b)
+                || (InCorrect02a == InCorrect04a && InCorrect02b == InCorrect04b) || (InCorrect03a == InCorrect04a && InCorrect03b == InCorrect04b));
             return;
         }
 
@@ -5867,7 +5872,7 @@ public class GameStage2 : MonoBehaviour
             {
                 if (NumHold02 > 10)
                 {
-                    if (RandIncor01 == 0)
+                    if (RandIncor02 == 0)
                     {
                         InCorrect02b = NumHold02 + 1;
                     }
