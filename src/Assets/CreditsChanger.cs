@@ -70,6 +70,7 @@ public class CreditsChanger : MonoBehaviour
         Show03.enabled = false;
         Show04.enabled = false;
         Show05.enabled = false;
+        Show06.enabled = false;
         Loading.enabled = true;
         SceneManager.LoadScene("CenterStar");
     }
